@@ -31,6 +31,16 @@ namespace SOLTEVIA
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
 			this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.随系统启动ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.颜色ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.红色ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.橙色ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.黄色ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.绿色ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.青色ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.蓝色ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.紫色ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.白色ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.七彩渐变ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.退出ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.mainNotifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
 			this.buttonPower = new System.Windows.Forms.Button();
@@ -45,9 +55,10 @@ namespace SOLTEVIA
 			this.contextMenuStrip1.ImageScalingSize = new System.Drawing.Size(18, 18);
 			this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.随系统启动ToolStripMenuItem,
+			this.颜色ToolStripMenuItem,
 			this.退出ToolStripMenuItem1});
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
-			this.contextMenuStrip1.Size = new System.Drawing.Size(137, 48);
+			this.contextMenuStrip1.Size = new System.Drawing.Size(137, 70);
 			// 
 			// 随系统启动ToolStripMenuItem
 			// 
@@ -57,6 +68,87 @@ namespace SOLTEVIA
 			this.随系统启动ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
 			this.随系统启动ToolStripMenuItem.Text = "随系统启动";
 			this.随系统启动ToolStripMenuItem.Click += new System.EventHandler(this.随系统启动ToolStripMenuItem_Click);
+			// 
+			// 颜色ToolStripMenuItem
+			// 
+			this.颜色ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.红色ToolStripMenuItem,
+			this.橙色ToolStripMenuItem,
+			this.黄色ToolStripMenuItem,
+			this.绿色ToolStripMenuItem,
+			this.青色ToolStripMenuItem,
+			this.蓝色ToolStripMenuItem,
+			this.紫色ToolStripMenuItem,
+			this.白色ToolStripMenuItem,
+			this.七彩渐变ToolStripMenuItem});
+			this.颜色ToolStripMenuItem.Name = "颜色ToolStripMenuItem";
+			this.颜色ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+			this.颜色ToolStripMenuItem.Text = "颜色";
+			// 
+			// 红色ToolStripMenuItem
+			// 
+			this.红色ToolStripMenuItem.Checked = true;
+			this.红色ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.红色ToolStripMenuItem.Name = "红色ToolStripMenuItem";
+			this.红色ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+			this.红色ToolStripMenuItem.Text = "红色";
+			this.红色ToolStripMenuItem.Click += new System.EventHandler(this.红色ToolStripMenuItem_Click);
+			// 
+			// 橙色ToolStripMenuItem
+			// 
+			this.橙色ToolStripMenuItem.Name = "橙色ToolStripMenuItem";
+			this.橙色ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+			this.橙色ToolStripMenuItem.Text = "橙色";
+			this.橙色ToolStripMenuItem.Click += new System.EventHandler(this.橙色ToolStripMenuItem_Click);
+			// 
+			// 黄色ToolStripMenuItem
+			// 
+			this.黄色ToolStripMenuItem.Name = "黄色ToolStripMenuItem";
+			this.黄色ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+			this.黄色ToolStripMenuItem.Text = "黄色";
+			this.黄色ToolStripMenuItem.Click += new System.EventHandler(this.黄色ToolStripMenuItem_Click);
+			// 
+			// 绿色ToolStripMenuItem
+			// 
+			this.绿色ToolStripMenuItem.Name = "绿色ToolStripMenuItem";
+			this.绿色ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+			this.绿色ToolStripMenuItem.Text = "绿色";
+			this.绿色ToolStripMenuItem.Click += new System.EventHandler(this.绿色ToolStripMenuItem_Click);
+			// 
+			// 青色ToolStripMenuItem
+			// 
+			this.青色ToolStripMenuItem.Name = "青色ToolStripMenuItem";
+			this.青色ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+			this.青色ToolStripMenuItem.Text = "青色";
+			this.青色ToolStripMenuItem.Click += new System.EventHandler(this.青色ToolStripMenuItem_Click);
+			// 
+			// 蓝色ToolStripMenuItem
+			// 
+			this.蓝色ToolStripMenuItem.Name = "蓝色ToolStripMenuItem";
+			this.蓝色ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+			this.蓝色ToolStripMenuItem.Text = "蓝色";
+			this.蓝色ToolStripMenuItem.Click += new System.EventHandler(this.蓝色ToolStripMenuItem_Click);
+			// 
+			// 紫色ToolStripMenuItem
+			// 
+			this.紫色ToolStripMenuItem.Name = "紫色ToolStripMenuItem";
+			this.紫色ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+			this.紫色ToolStripMenuItem.Text = "紫色";
+			this.紫色ToolStripMenuItem.Click += new System.EventHandler(this.紫色ToolStripMenuItem_Click);
+			// 
+			// 白色ToolStripMenuItem
+			// 
+			this.白色ToolStripMenuItem.Name = "白色ToolStripMenuItem";
+			this.白色ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+			this.白色ToolStripMenuItem.Text = "白色";
+			this.白色ToolStripMenuItem.Click += new System.EventHandler(this.白色ToolStripMenuItem_Click);
+			// 
+			// 七彩渐变ToolStripMenuItem
+			// 
+			this.七彩渐变ToolStripMenuItem.Name = "七彩渐变ToolStripMenuItem";
+			this.七彩渐变ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+			this.七彩渐变ToolStripMenuItem.Text = "七彩渐变";
+			this.七彩渐变ToolStripMenuItem.Click += new System.EventHandler(this.七彩渐变ToolStripMenuItem_Click);
 			// 
 			// 退出ToolStripMenuItem1
 			// 
@@ -170,5 +262,15 @@ namespace SOLTEVIA
 		private System.Windows.Forms.Button buttonHelp;
 		private System.Windows.Forms.ToolStripMenuItem 随系统启动ToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem 退出ToolStripMenuItem1;
+		private System.Windows.Forms.ToolStripMenuItem 颜色ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem 红色ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem 橙色ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem 黄色ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem 绿色ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem 青色ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem 蓝色ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem 紫色ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem 白色ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem 七彩渐变ToolStripMenuItem;
 	}
 }

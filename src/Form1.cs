@@ -149,6 +149,8 @@ namespace SOLTEVIA
 			InitializeComponent();
             
 			this.ClearButtonBouns();
+			this.CheckDirectoryExist();
+			SystemEvents.PowerModeChanged += new PowerModeChangedEventHandler(this.OnPowerModeChanged);
 			//开机自启动
 			this.KaijiQidong();
 
@@ -276,7 +278,7 @@ namespace SOLTEVIA
 				}
 				else
 				{
-					this.Hide();
+					this.Show();
 				}
 
 			}
@@ -1339,6 +1341,7 @@ namespace SOLTEVIA
 			switch (cmd)
 			{
 				case (int)D.UCDevice_Remove://移除设备
+				{
 					int count = 0;
 					ArrayList myForm = null;
 					if ((int)info == (int)DeviceType.HIDNK1)
@@ -1360,12 +1363,11 @@ namespace SOLTEVIA
 						CZTV.FormCZTV formCZTV = (CZTV.FormCZTV)myForm[1];
 						this.Controls.Remove(formCZTV);
 						formCZTV.Dispose();
+						formDeviceArray.Remove(myForm);
 						//重置设备编号
 						for (int i = this.ucDevice1.hidList1.Count; i < this.ucDevice1.hidList1.Count + this.ucDevice1.hidList2.Count; i++)
 						{
-							myForm = (ArrayList)formDeviceArray[i];
-							formCZTV = (CZTV.FormCZTV)myForm[1];
-							formCZTV.myDeviceCount = i - this.ucDevice1.hidList1.Count;
+							((CZTV.FormCZTV)((ArrayList)formDeviceArray[i])[1]).myDeviceCount = i - this.ucDevice1.hidList1.Count;
 						}
 					}
 					else if ((int)info == (int)DeviceType.USBCZTV)
@@ -1417,6 +1419,7 @@ namespace SOLTEVIA
 					if (formDeviceArray.Count == 0)
 						buttonPower.Show();
 					break;
+				}
 				case (int)D.UCDevice_Add://添加设备
 					this.buttonPower.Hide();//关闭退出点击按钮
 					buttonHelp.Hide();//运行

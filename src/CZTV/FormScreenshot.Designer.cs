@@ -1,0 +1,46 @@
+namespace SOLTEVIA.CZTV
+{
+	partial class FormScreenshot
+	{
+		/// <summary>
+		/// 必需的设计器变量。
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary>
+		/// 清理所有正在使用的资源。
+		/// </summary>
+		/// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Windows 窗体设计器生成的代码
+
+		/// <summary>
+		/// 设计器支持所需的方法
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.SuspendLayout();
+			// 
+			// FormScreenshot
+			// 
+			this.ClientSize = new System.Drawing.Size(320, 240);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+			this.Name = "FormScreenshot";
+			this.ShowInTaskbar = false;
+			this.Text = "截图";
+			this.DoubleClick += new System.EventHandler(this.FormScreenshot_DoubleClick);
+			this.ResumeLayout(false);
+
+		}
+
+		#endregion
+	}
+}
