@@ -113,16 +113,16 @@ namespace SOLTEVIA
 			do
 			{
 				int usage = (int)Math.Round(cpuCounter.NextValue());
+				Hashtable readings = SensorDriver.Read();
 				ArrayList rows = new ArrayList();
-				int val;
-				if (SensorDriver.TryRead("temperature", out val))
+				if (readings.ContainsKey("temperature"))
 				{
-					rows.Add(new string[] { NameTemperature, val + "℃" });
+					rows.Add(new string[] { NameTemperature, readings["temperature"] + "℃" });
 				}
 				rows.Add(new string[] { NameUsage, usage + "%" });
-				if (SensorDriver.TryRead("power", out val))
+				if (readings.ContainsKey("power"))
 				{
-					rows.Add(new string[] { NamePower, val + "W" });
+					rows.Add(new string[] { NamePower, readings["power"] + "W" });
 				}
 				// 窗体句柄创建之前的读数不发送
 				if (this.IsHandleCreated)

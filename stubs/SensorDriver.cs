@@ -2,6 +2,7 @@
 // 这些机器上没有该驱动, 也没有提供它的包; 本文件编译进程序, 每次读取都重新读取
 // 程序旁的 Sensors.ini(键=值, 整数), 修改后约一秒内显示。
 using System;
+using System.Collections;
 using System.Globalization;
 using System.IO;
 
@@ -13,30 +14,31 @@ namespace SOLTEVIA
 	static class SensorDriver
 	{
 		/// <summary>
-		/// 读取一项读数, 没有该项或文件不可读时返回 false
+		/// 读取全部读数(键 temperature, power → 整数); 文件不可读时为空, 数值不对的项略过
 		/// </summary>
-		/// <param name="key">temperature 或 power</param>
-		/// <param name="val"></param>
 		/// <returns></returns>
-		public static bool TryRead(string key, out int val)
+		public static Hashtable Read()
 		{
-			val = 0;
+			Hashtable readings = new Hashtable();
+			string[] lines;
 			try
 			{
-				foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sensors.ini")))
-				{
-					string[] pair = line.Split('=');
-					if (pair.Length == 2 && pair[0].Trim() == key)
-					{
-						val = (int)Math.Round(double.Parse(pair[1].Trim(), CultureInfo.InvariantCulture));
-						return true;
-					}
-				}
+				lines = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sensors.ini"));
 			}
 			catch (Exception)
 			{
+				return readings;
 			}
-			return false;
+			foreach (string line in lines)
+			{
+				string[] pair = line.Split('=');
+				double val;
+				if (pair.Length == 2 && double.TryParse(pair[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out val))
+				{
+					readings[pair[0].Trim()] = (int)Math.Round(val);
+				}
+			}
+			return readings;
 		}
 	}
 }
