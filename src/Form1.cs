@@ -207,8 +207,8 @@ namespace SOLTEVIA
         {
             try
             {
-                //设备插拔
-                if (m.WParam.ToInt32() == 7)
+                //设备插拔 (WM_DEVICECHANGE 0x0219, DBT_DEVNODES_CHANGED 7)
+                if (m.Msg == 0x0219 && m.WParam.ToInt32() == 7)
                 {
                     ucDevice1.Scan_UsbHid(true);
                 }
