@@ -56,7 +56,7 @@ namespace SOLTEVIA
 
         private System.Windows.Forms.Timer m_timer;
 
-		private byte myR = 128;
+		private byte myR = MyColorVal;
 		private byte myG = 0;
 		private byte myB = 0;
 		//显示颜色值
@@ -103,7 +103,7 @@ namespace SOLTEVIA
 		/// <summary>
 		/// The length must stay at least LedAllCount and above the highest LED index (23).
 		/// </summary>
-		private bool[] isOnOff = new bool[24];
+		private bool[] isOnOff = new bool[LedAllCount];
 		private bool isToTimer = false;
 
 		private System.Collections.ArrayList formCZTVArray = null;
