@@ -164,10 +164,9 @@ namespace SOLTEVIA
             m_timer = new System.Windows.Forms.Timer();
 			m_timer.Tick += new System.EventHandler(this.Timer_event);
 			m_timer.Enabled = true;
-			// The interval reuses the value 15 from LED2E, so the timer ticks about every 15 ms.
-			// Enabling and then stopping leaves it created but idle until the first device scan
-			// below has filled the device lists.
-			m_timer.Interval = LED2E;
+			// The timer ticks about every 15 ms. Enabling and then stopping leaves it created but
+			// idle until the first device scan below has filled the device lists.
+			m_timer.Interval = 15;
 			m_timer.Stop();
 
 			//启动窗体
