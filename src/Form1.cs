@@ -148,7 +148,7 @@ namespace SOLTEVIA
 		{
 			InitializeComponent();
             
-			this.ClearButtonBouns();
+			this.ClearButtonBorder();
 			this.CheckDirectoryExist();
 			SystemEvents.PowerModeChanged += new PowerModeChangedEventHandler(this.OnPowerModeChanged);
 			//开机自启动
@@ -556,7 +556,7 @@ namespace SOLTEVIA
         /// <summary>
         /// 清除按钮边框
         /// </summary>
-        private void ClearButtonBouns()
+        private void ClearButtonBorder()
 		{
 			this.buttonPower.FlatAppearance.BorderColor = Color.FromArgb(0, 0, 0, 0);
 		}
