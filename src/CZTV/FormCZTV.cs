@@ -126,7 +126,7 @@ namespace SOLTEVIA.CZTV
 			using (MemoryStream ms = new MemoryStream())
 			{
 				EncoderParameters myParameters = new EncoderParameters(1);
-				myParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)this.myQuality);
+				myParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, this.myQuality);
 				frame.Save(ms, Array.Find(ImageCodecInfo.GetImageEncoders(), c => c.FormatID == ImageFormat.Jpeg.Guid), myParameters);
 				jpeg = ms.ToArray();
 			}
